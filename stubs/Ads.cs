@@ -1,4 +1,4 @@
-// Stand-in for the ad network's SDK: it shows no ads, it keeps what it was asked so a run shows it.
+// Stand-in for the ad network's SDK: it shows no ads, it keeps what it was asked.
 using System;
 
 public static class AdController

@@ -1,4 +1,4 @@
-// Stand-in for the Blur image effect on a camera: a renderer, so only its on/off switch (enabled).
+// Stand-in for the Blur image effect on a camera: only its on/off switch (enabled).
 using UnityEngine;
 
 public class Blur : MonoBehaviour { }

@@ -1,4 +1,4 @@
-// Stand-in for the Dialogue System: it holds no database, it keeps the reset option it was last asked.
+// Stand-in for the Dialogue System: it keeps the last reset option asked.
 using UnityEngine;
 
 namespace PixelCrushers.DialogueSystem

@@ -1,4 +1,3 @@
-// One class: the stand-ins keep static state.
 using PixelCrushers.DialogueSystem;
 using PixelCrushers.DialogueSystem.UFPS;
 using UnityEngine;
@@ -47,12 +46,15 @@ public class JobTests
 	[Fact]
 	public void AnalyticsReloadsDisplayAdOnEveryModuleFailure()
 	{
-		new GameObject().AddComponent<Analytics>().gameObject.SendMessage("Start");
+		var analytics = new GameObject().AddComponent<Analytics>().gameObject;
+		analytics.SendMessage("Start");
 		Assert.Equal("YOUR_APPTRACKER_API_KEY", AppTrackerAndroid.sessionKey);
 		Assert.Equal(1, AdController.audioAdsLoaded);
 		Assert.Equal(AdController.TYPE_DISPLAY, AdController.adType);
 		Assert.Equal(1, AdController.adsLoaded);
 		AppTrackerAndroid.failModule();
+		AppTrackerAndroid.failModule();
+		analytics.SendMessage("OnDestroy");
 		AppTrackerAndroid.failModule();
 		Assert.Equal(3, AdController.adsLoaded);
 	}

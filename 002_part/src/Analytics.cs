@@ -10,12 +10,17 @@ public class Analytics : MonoBehaviour
 		AdController.loadAudioAd();
 		
 		// Subscribed before startSession so a module failure raised during session start still
-		// retries the display ad; never unsubscribed here.
+		// retries the display ad; unsubscribed on destroy.
 		AppTrackerAndroid.onModuleFailedEvent += onModuleFailedEvent;
 		
        AppTrackerAndroid.startSession("YOUR_APPTRACKER_API_KEY");
 		
 		loadDisplayAd();
+	}
+	
+	private void OnDestroy ()
+	{
+		AppTrackerAndroid.onModuleFailedEvent -= onModuleFailedEvent;
 	}
 	
 	/// <summary>
