@@ -1,2 +1,0 @@
-// Stand-in for the Boo runtime: the scripts only name its namespace.
-namespace Boo.Lang { }
